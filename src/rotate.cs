@@ -52,7 +52,7 @@ public class rotate : MonoBehaviour {
 	}
 		
 	
-	public virtual void  FixedUpdate   () {
+	public virtual void  Update   () {
 
 		var touch  = new  Touch  ();
 		if (Input.touchCount>0	)
@@ -87,9 +87,7 @@ public class rotate : MonoBehaviour {
 
 			targetQuat= ShootRay (touch.position) * offSetQuat;
 
-			// Slerp clamps t to 0..1, so with 0.5 the blend reaches the target once Time.time
-			// passes 2 seconds; at 1 second t is 0.5.
-			var smooth  =  Quaternion.Slerp (startQuat,targetQuat,Time.time  *amountToInterpolate );
+			var smooth  =  Quaternion.Slerp (startQuat,targetQuat,Time.deltaTime  *amountToInterpolate );
 			transform.localRotation= smooth;
 			// The next move blends from this target.
 			startQuat=targetQuat;

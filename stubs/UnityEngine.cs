@@ -70,7 +70,7 @@ public static class Input {
 }
 
 public static class Time {
-	public static float time;
+	public static float deltaTime = 0.02f;
 }
 
 public static class Debug {

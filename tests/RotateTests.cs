@@ -6,13 +6,12 @@ public class RotateTests {
 
 	void Step (TouchPhase phase, float x) {
 		Input.touches = new[] { new Touch { phase = phase, position = new Vector3 { x = x } } };
-		rotator.FixedUpdate ();
+		rotator.Update ();
 	}
 
 	[Fact]
 	public void DragTurnsFromTheObjectOnly () {
 		rotator.Start ();
-		Time.time = 1;
 		Step (TouchPhase.Began, 400);
 		Step (TouchPhase.Moved, 0);
 		Assert.Equal (rotator.lastRot, rotator.transform.localRotation);
