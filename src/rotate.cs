@@ -87,8 +87,7 @@ public class rotate : MonoBehaviour {
 
 			targetQuat= ShootRay (touch.position) * offSetQuat;
 
-			var smooth  =  Quaternion.Slerp (startQuat,targetQuat,Time.deltaTime  *amountToInterpolate );
-			transform.localRotation= smooth;
+			transform.localRotation= Quaternion.Slerp (startQuat,targetQuat,Time.deltaTime  *amountToInterpolate );
 			// The next move blends from this target.
 			startQuat=targetQuat;
 
